@@ -120,6 +120,7 @@ namespace TalmeNo
             set 
             { 
                 this._Fill_Graph_Area = value;
+                this.Viewer_Ctrl.Fill_Graph_Area = value;
                 this.Check_If_Need_To_Show_Scroller(false);
                 this.Update();
                 this.Refresh();

@@ -123,11 +123,10 @@ namespace TalmeNo
         {
             this.Is_Active = true;
             this.Miliseconds = this.Miliseconds + Total_Miliseconds_Passed;
-            // Reaching 1000 ms adds exactly one second per call and restarts milliseconds at 0.
-            // Larger increments still carry only one second.
-            if (this.Miliseconds >= 1000)
-            {//milisecond passed, so reset it, and counts seconds.
-                this.Miliseconds = 0;
+            // Each whole 1000 ms carries one second, and the milliseconds over it are kept.
+            while (this.Miliseconds >= 1000)
+            {//a second passed, so take it off, and counts seconds.
+                this.Miliseconds -= 1000;
                 if (++this.Seconds >= 60)
                 {//seconds passed, reset it and counts minutes.
                     this.Seconds = 0;
