@@ -313,7 +313,7 @@ namespace TalmeNo
             // the grid offset cycles.
             if (_X_Current_Positin >= Width)
             {
-                _gridPos = (ushort)((_gridPos + 1) % Width);
+                _gridPos = (ushort)((_gridPos + 1) % Math.Max(Width, 1));
             }
             else
             {
@@ -338,7 +338,7 @@ namespace TalmeNo
 
             if (_X_Current_Positin >= Width)
             {
-                _gridPos = (ushort)((_gridPos + 1) % Width);
+                _gridPos = (ushort)((_gridPos + 1) % Math.Max(Width, 1));
             }
             else
             {
@@ -518,8 +518,8 @@ namespace TalmeNo
                     // Shifts the vertical grid lines with the data, so the grid scrolls with the
                     // trace. Example: Start_At 37 at 2 px per step gives 74 % 10 = 4, so the first
                     // line falls at 10 - 4 = 6 px.
-                    float Grid_Start_From    = ((int)(Start_At * X_Step_Size)) % ((int)_gridScaleX);
-                        Grid_Start_From      = (int)_gridScaleX - Grid_Start_From;
+                    float Grid_Start_From    = ((int)(Start_At * X_Step_Size)) % _gridScaleX;
+                        Grid_Start_From      = _gridScaleX - Grid_Start_From;
 
                     for (float X_Pos = Grid_Start_From; X_Pos <= Width; X_Pos += _gridScaleX)
                     {

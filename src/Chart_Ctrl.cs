@@ -417,11 +417,13 @@ namespace TalmeNo
         {
             // The flag tells Total_G_Value_Numeric_ValueChanged that this change came from the
             // host, so the change is applied without raising Total_G_Changed_Event_Trigger back to
-            // the host. The handler clears the flag.
+            // the host. It is cleared once the value is set, also when the control already held
+            // it and raised no ValueChanged.
             this._Update_G_Value_From_Main_Application = true;
             // NumericUpDown throws ArgumentOutOfRangeException for values outside 0.018 to 32, so
             // the host must stay within that range.
             this.Total_G_Value_Numeric.Value = Value;
+            this._Update_G_Value_From_Main_Application = false;
             // The value is read back from the control, so the chart uses the value the control
             // holds, rounded to its 3 decimal places.
             this._G_Val = (float)this.Total_G_Value_Numeric.Value;
@@ -439,6 +441,7 @@ namespace TalmeNo
             this._Update_Time_Base_Value_From_Main_Application = true;
             // The allowed range is 1 to 1000. Anything outside it throws.
             this.Time_Base_Numeric.Value = Value;
+            this._Update_Time_Base_Value_From_Main_Application = false;
             this._TimeBase = (int)this.Time_Base_Numeric.Value;
             this.Change_Ctrl_Settings();
         }
@@ -745,7 +748,7 @@ namespace TalmeNo
             this.Time_Base_Numeric.Size = new System.Drawing.Size(63, 20);
             this.Time_Base_Numeric.TabIndex = 273;
             this.Time_Base_Numeric.Value = new decimal(new int[] {
-            50,
+            250,
             0,
             0,
             0});

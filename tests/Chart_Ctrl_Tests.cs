@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Reflection;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -134,6 +135,10 @@ namespace TalmeNo.Tests
             Ctrl.AddPoint(55);
             Assert.True(Scroll.Visible);
             Assert.Equal(TimeSpan.FromMilliseconds(Needed * 50).ToString(@"hh\:mm\:ss\:fff"), Clock());
+
+            // A docked chart on a minimized form is 0 px wide.
+            Viewer.Width = 0;
+            Ctrl.AddPoint(55);
         }
 
         [Fact]
@@ -221,12 +226,14 @@ namespace TalmeNo.Tests
             int Raised = -1;
             Ctrl.Time_Base_Changed_Event_Trigger += (Sender, Value) => Raised = Value;
             NumericUpDown Time_Base_Box = (NumericUpDown)Find("Time_Base_Numeric");
+            Assert.Equal(Ctrl.Time_Base, (int)Time_Base_Box.Value);
 
             Time_Base_Box.Value = 100;
             Assert.Equal(100, Raised);
             Assert.Equal(5f, Viewer.Get_X_Step_Size());
 
             Raised = -1;
+            Ctrl.Update_Time_Base_Value(200);
             Ctrl.Update_Time_Base_Value(200);
             Assert.Equal(-1, Raised);
             Assert.Equal(2.5f, Viewer.Get_X_Step_Size());
@@ -257,8 +264,11 @@ namespace TalmeNo.Tests
 
             Raised = -1;
             Ctrl.Update_Total_G_Value(3);
+            Ctrl.Update_Total_G_Value(3);
             Assert.Equal(-1f, Raised);
             Assert.Equal("+3g", Find("PosotivelabelX").Text);
+            ((NumericUpDown)Find("Total_G_Value_Numeric")).Value = 4;
+            Assert.Equal(4f, Raised);
 
             Ctrl.TotalG = 1;
             Assert.Equal("-1g", Find("NegativelabelX").Text);
@@ -341,6 +351,11 @@ namespace TalmeNo.Tests
             Assert.Equal(Color.Navy.ToArgb(), Picture.GetPixel(210, (int)Middle + 10).ToArgb());
             Assert.Equal(Color.DimGray.ToArgb(), Picture.GetPixel(210, (int)Middle + 20).ToArgb());
             Assert.Equal("Z", Find("Axis_Name_Label").Text);
+
+            // A grid step under 1 px must still let another thread add samples after a paint.
+            Ctrl.Zoom_X = 0.5f;
+            Paint();
+            Assert.True(Task.Run(() => Viewer.AddPoint(40)).Wait(5000));
         }
 
         [Fact]
