@@ -521,9 +521,10 @@ namespace TalmeNo
                     float Grid_Start_From    = ((int)(Start_At * X_Step_Size)) % _gridScaleX;
                         Grid_Start_From      = _gridScaleX - Grid_Start_From;
 
+                    Pen Grid_Pen = new Pen(_gridColor, _GridLineWide);
                     for (float X_Pos = Grid_Start_From; X_Pos <= Width; X_Pos += _gridScaleX)
                     {
-                        Graphics_Object.DrawLine(new Pen(_gridColor, _GridLineWide), X_Pos, 0, X_Pos, Height);
+                        Graphics_Object.DrawLine(Grid_Pen, X_Pos, 0, X_Pos, Height);
                     }
 
                     // Draw Y Lines
@@ -532,12 +533,13 @@ namespace TalmeNo
                     // each _gridScaleY apart, so a line always runs through the zero level.
                     for (float YNegative = Height / 2; YNegative <= Height; )
                     {
-                        Graphics_Object.DrawLine(new Pen(_gridColor, _GridLineWide), 0, YNegative, Width, YNegative);
-                        Graphics_Object.DrawLine(new Pen(_gridColor, _GridLineWide), 0, YPostive, Width, YPostive);
+                        Graphics_Object.DrawLine(Grid_Pen, 0, YNegative, Width, YNegative);
+                        Graphics_Object.DrawLine(Grid_Pen, 0, YPostive, Width, YPostive);
 
                         YPostive   -= _gridScaleY;
                         YNegative  += _gridScaleY;
                     }
+                    Grid_Pen.Dispose();
                     _pointMutex.ReleaseMutex();
                 }
             }
@@ -590,10 +592,12 @@ namespace TalmeNo
                         {
                             // Fills one column per whole pixel of the step, from the bottom edge
                             // up to the sample.
+                            Pen Fill_Pen = new Pen(Color.Red, 5);
                             for (int a = 0; a < X_Step_Size; a++)
                             {
-                                Graphics_Object.DrawLine(new Pen(Color.Red, 5) , new PointF(X_Pos + a, Height ), new PointF(X_Pos + a, Y_Pos));
+                                Graphics_Object.DrawLine(Fill_Pen , new PointF(X_Pos + a, Height ), new PointF(X_Pos + a, Y_Pos));
                             }
+                            Fill_Pen.Dispose();
                         }
                         // Collects the peak markers in the window, so they are drawn after the
                         // trace and sit on top of it.
@@ -765,8 +769,10 @@ namespace TalmeNo
                 }
                 RectangleF back = new RectangleF(AUX_X_Pos, AUX_Y_Pos, size.Width, size.Height);
                 // Filling with Transparent leaves the background unchanged.
-                Graphics_Object.FillRectangle(new SolidBrush(Color.Transparent), back);
-                Graphics_Object.DrawString(Value, Font, new SolidBrush(Value_Color), AUX_X_Pos, AUX_Y_Pos);
+                SolidBrush Value_Brush = new SolidBrush(Value_Color);
+                Graphics_Object.FillRectangle(Brushes.Transparent, back);
+                Graphics_Object.DrawString(Value, Font, Value_Brush, AUX_X_Pos, AUX_Y_Pos);
+                Value_Brush.Dispose();
             }
             catch (Exception)
             { }
