@@ -30,7 +30,7 @@ namespace TalmeNo
         /// Right edge of the data written so far, in pixels. It grows by one X step per sample
         /// until it reaches Width, and after that only _gridPos moves.
         /// </summary>
-        private float       _X_Current_Positin;           // X Position for Data Insert
+        private float       _X_Current_Position;          // X Position for Data Insert
         /// <summary>
         /// Sets the vertical range. The control's full height spans -_G_Value G to +_G_Value G.
         /// </summary>
@@ -48,7 +48,7 @@ namespace TalmeNo
         /// </summary>
         private int         _Cursor             = -1;
         private int         _Cursor_Vertical    = -1;
-        private int         _Cursor_Horiztal    = -1;
+        private int         _Cursor_Horizontal  = -1;
         private long        _Total_Samples      = 0;
         /// <summary>
         /// Index one past the last sample drawn. New samples push it to the end, and
@@ -197,7 +197,7 @@ namespace TalmeNo
             _Multiple_Lines_Data_List.Clear();
             _Peaks_Data_List.Clear();
             _gridPos = 0;
-            _X_Current_Positin = 0;
+            _X_Current_Position = 0;
             _Total_Samples = 0;
             // -1 marks an empty chart. The next AddPoint sets it back to the sample count.
             _Scroll_End_Data_Position = -1;
@@ -311,13 +311,13 @@ namespace TalmeNo
 
             // Until the trace reaches the right edge, the write position advances. After that only
             // the grid offset cycles.
-            if (_X_Current_Positin >= Width)
+            if (_X_Current_Position >= Width)
             {
                 _gridPos = (ushort)((_gridPos + 1) % Math.Max(Width, 1));
             }
             else
             {
-                _X_Current_Positin += Get_X_Step_Size();
+                _X_Current_Position += Get_X_Step_Size();
             }
             _pointMutex.ReleaseMutex();
         }
@@ -336,13 +336,13 @@ namespace TalmeNo
             _Scroll_End_Data_Position = _Total_Samples;
             Reset_Cursor();
 
-            if (_X_Current_Positin >= Width)
+            if (_X_Current_Position >= Width)
             {
                 _gridPos = (ushort)((_gridPos + 1) % Math.Max(Width, 1));
             }
             else
             {
-                _X_Current_Positin += Get_X_Step_Size();
+                _X_Current_Position += Get_X_Step_Size();
             }
             _pointMutex.ReleaseMutex();
         }
@@ -391,7 +391,7 @@ namespace TalmeNo
                 _Mouse_G_Value = "";
                 _Mouse_Total_Time = "";
                 _Cursor_Vertical = -1;
-                _Cursor_Horiztal = -1;
+                _Cursor_Horizontal = -1;
                 Refresh_Ctrl();
             }
             catch { }
@@ -406,7 +406,7 @@ namespace TalmeNo
                 // here releases it once.
                 _pointMutex.WaitOne();
                 _Cursor_Vertical = e.X;
-                _Cursor_Horiztal = e.Y;
+                _Cursor_Horizontal = e.Y;
 
                 float YValue = Get_G_From_Position(e.Y);
                 float AccValue = YValue * _ONE_G_CONST;
@@ -528,15 +528,15 @@ namespace TalmeNo
                     }
 
                     // Draw Y Lines
-                    float YPostive = Height / 2;
+                    float YPositive = Height / 2;
                     // Horizontal lines go out in pairs from the centre, one above and one below,
                     // each _gridScaleY apart, so a line always runs through the zero level.
                     for (float YNegative = Height / 2; YNegative <= Height; )
                     {
                         Graphics_Object.DrawLine(Grid_Pen, 0, YNegative, Width, YNegative);
-                        Graphics_Object.DrawLine(Grid_Pen, 0, YPostive, Width, YPostive);
+                        Graphics_Object.DrawLine(Grid_Pen, 0, YPositive, Width, YPositive);
 
-                        YPostive   -= _gridScaleY;
+                        YPositive  -= _gridScaleY;
                         YNegative  += _gridScaleY;
                     }
                     Grid_Pen.Dispose();
@@ -714,9 +714,9 @@ namespace TalmeNo
                     Graphics_Object.DrawLine(new Pen(Color.Fuchsia, 3), _Cursor_Vertical, 0, _Cursor_Vertical, Height);
                 }
 
-                if (_Cursor_Horiztal != -1)
+                if (_Cursor_Horizontal != -1)
                 {
-                    Graphics_Object.DrawLine(new Pen(Color.Fuchsia, 3), 0, _Cursor_Horiztal, Width, _Cursor_Horiztal);
+                    Graphics_Object.DrawLine(new Pen(Color.Fuchsia, 3), 0, _Cursor_Horizontal, Width, _Cursor_Horizontal);
                 }
             }
             catch { }
