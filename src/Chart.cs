@@ -558,31 +558,29 @@ namespace TalmeNo
                     float       Y_Pos               = 0;
                     float       X_Step_Size         = Get_X_Step_Size();
                     float       Data_Points_In_Width= Width / X_Step_Size;
-                    // Here Start_At is the exclusive end index and Stop_At the first index, the
-                    // reverse of the grid's naming.
-                    int         Start_At            = (int)_Scroll_End_Data_Position;
-                    int         Stop_At             = 0;
+                    int         Stop_At             = (int)_Scroll_End_Data_Position;
+                    int         Start_At            = 0;
                     List<Peak_Point_Object>         Peaks_List = new List<Peak_Point_Object>();
 
                     if (((int)Data_Points_In_Width) >= _Original_Data_List.Count)
                     {
-                        Start_At = _Original_Data_List.Count;
-                        Stop_At = 0;
+                        Stop_At = _Original_Data_List.Count;
+                        Start_At = 0;
                     }
                     else
                     {
-                        Start_At = (int)_Scroll_End_Data_Position;
-                        Stop_At  = Start_At - (int)Data_Points_In_Width;
-                        if (Stop_At < 0)
+                        Stop_At = (int)_Scroll_End_Data_Position;
+                        Start_At = Stop_At - (int)Data_Points_In_Width;
+                        if (Start_At < 0)
                         {
-                            Stop_At = 0;
+                            Start_At = 0;
                         }
                     }
 
                     // _pointList is rebuilt on every paint, so it only ever holds the visible
                     // window.
                     _pointList.Clear();
-                    for (int i = Stop_At; i < Start_At; i++)
+                    for (int i = Start_At; i < Stop_At; i++)
                     {
                         Y_Pos = Get_Y_Real_Position(_Original_Data_List[i]);
                         _pointList.Add(new PointF(X_Pos, Y_Pos));
@@ -628,8 +626,8 @@ namespace TalmeNo
                     float Data_Points_In_Width = Width / X_Step_Size;
                     // Same window rule as the single trace: the whole list if it fits, otherwise
                     // the Data_Points_In_Width samples ending at the scroll position.
-                    int Start_At = (int)_Scroll_End_Data_Position;
-                    int Stop_At = 0;
+                    int Stop_At = (int)_Scroll_End_Data_Position;
+                    int Start_At = 0;
 
                     // Start with clean lists
                     List<PointF> X_Pointslist = new List<PointF>();
@@ -638,20 +636,20 @@ namespace TalmeNo
 
                     if (((int)Data_Points_In_Width) >= _Multiple_Lines_Data_List.Count)
                     {
-                        Start_At = _Multiple_Lines_Data_List.Count;
-                        Stop_At = 0;
+                        Stop_At = _Multiple_Lines_Data_List.Count;
+                        Start_At = 0;
                     }
                     else
                     {
-                        Start_At = (int)_Scroll_End_Data_Position;
-                        Stop_At = Start_At - (int)Data_Points_In_Width;
-                        if (Stop_At < 0)
+                        Stop_At = (int)_Scroll_End_Data_Position;
+                        Start_At = Stop_At - (int)Data_Points_In_Width;
+                        if (Start_At < 0)
                         {
-                            Stop_At = 0;
+                            Start_At = 0;
                         }
                     }
 
-                    for (int i = Stop_At; i < Start_At; i++)
+                    for (int i = Start_At; i < Stop_At; i++)
                     {
                         // Keeps indexes inside the list. X advances only for indexes inside it, so
                         // all three axes share one X position per sample.
