@@ -754,22 +754,20 @@ namespace TalmeNo
                 SizeF  size = Graphics_Object.MeasureString(Value, Font);
                 // Clamps only the right and bottom edges, so text passed with X or Y at Width or
                 // Height ends up in the bottom or right corner.
-                float AUX_X_Pos = X_Pos;
-                float AUX_Y_Pos = Y_Pos;
-                if ((AUX_X_Pos + size.Width) > Width)
+                if ((X_Pos + size.Width) > Width)
                 {
-                    AUX_X_Pos = Width - size.Width;
+                    X_Pos = Width - size.Width;
                 }
 
-                if ((AUX_Y_Pos + size.Height) > Height)
+                if ((Y_Pos + size.Height) > Height)
                 {
-                    AUX_Y_Pos = Height - size.Height;
+                    Y_Pos = Height - size.Height;
                 }
-                RectangleF back = new RectangleF(AUX_X_Pos, AUX_Y_Pos, size.Width, size.Height);
+                RectangleF back = new RectangleF(X_Pos, Y_Pos, size.Width, size.Height);
                 // Filling with Transparent leaves the background unchanged.
                 SolidBrush Value_Brush = new SolidBrush(Value_Color);
                 Graphics_Object.FillRectangle(Brushes.Transparent, back);
-                Graphics_Object.DrawString(Value, Font, Value_Brush, AUX_X_Pos, AUX_Y_Pos);
+                Graphics_Object.DrawString(Value, Font, Value_Brush, X_Pos, Y_Pos);
                 Value_Brush.Dispose();
             }
             catch (Exception)

@@ -522,7 +522,7 @@ namespace TalmeNo
         {
             if (!this._Update_G_Value_From_Main_Application)
             {
-                this._G_Val = (float)this.Total_G_Value_Numeric.Value; ;
+                this._G_Val = (float)this.Total_G_Value_Numeric.Value;
                 this.Change_Ctrl_Settings();
                 if (this.Total_G_Changed_Event_Trigger != null)
                 {//event total G changed. update main app.
@@ -556,8 +556,8 @@ namespace TalmeNo
                 this.Viewer_Ctrl.SampleTime = this._Sample_Time;
                 // The labels mirror the chart's full-scale value, so 1.512 shows as "+1.512g" and
                 // "-1.512g".
-                this.PosotivelabelX.Text = "+" + this.Viewer_Ctrl.G_Value.ToString() + "g"; ;
-                this.NegativelabelX.Text = "-" + this.Viewer_Ctrl.G_Value.ToString() + "g"; ;
+                this.PosotivelabelX.Text = "+" + this.Viewer_Ctrl.G_Value.ToString() + "g";
+                this.NegativelabelX.Text = "-" + this.Viewer_Ctrl.G_Value.ToString() + "g";
                 //check if need to show scroller!!
                 this.Check_If_Need_To_Show_Scroller(false);
                 // Update paints pending regions now, and Refresh then invalidates and redraws the
@@ -588,7 +588,7 @@ namespace TalmeNo
                     // The width divided by the pixel step gives how many samples fit on one
                     // screen. This value becomes the scroll Minimum.
                     Int32 Total_Points_To_Show = (Int32)(this.Viewer_Ctrl.Width / X_Step_Size);
-                    ShowArea = (float)Total_Samples * X_Step_Size;
+                    ShowArea = Total_Samples * X_Step_Size;
 
                     // The scroller is needed only when the samples drawn at the current step no
                     // longer fit in the chart width. For example, a width of 457 and a step of 2

@@ -143,4 +143,4 @@ namespace TalmeNo
             }
         }
     }
-} ;
+}
