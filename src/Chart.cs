@@ -599,7 +599,7 @@ namespace TalmeNo
                         }
                         // Collects the peak markers in the window, so they are drawn after the
                         // trace and sit on top of it.
-                        Try_To_Update_List_With_Maneuver_To_Paint(i, X_Pos, Y_Pos, ref Peaks_List);
+                        Try_To_Update_List_With_Peak_To_Paint(i, X_Pos, Y_Pos, ref Peaks_List);
                         X_Pos += X_Step_Size;
                     }
                     // DrawLines needs at least two points.
@@ -778,7 +778,7 @@ namespace TalmeNo
         /// Only the first peak whose position matches this sample is used. Further entries with the
         /// same index are not drawn.
         /// </summary>
-        private void Try_To_Update_List_With_Maneuver_To_Paint(int Data_Pos, float X_Pos, float Y_Pos, ref List<Peak_Point_Object> Result_List)
+        private void Try_To_Update_List_With_Peak_To_Paint(int Data_Pos, float X_Pos, float Y_Pos, ref List<Peak_Point_Object> Result_List)
         {
             for (int i = 0; i < _Peaks_Data_List.Count; i++)
             {
